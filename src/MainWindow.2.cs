@@ -96,9 +96,7 @@ namespace PSTConverterWizard
                 }
                 else
                 {
-                    // This needs the match at a position above 0, so a match found only at the
-                    // very start does not select the plain table.
-                    if (text.IndexOf(A.StringDecoder.Decode(32147), 0) > 0)
+                    if (text.IndexOf(A.StringDecoder.Decode(32147), 0) >= 0)
                     {
                         ApplyReplacements(ref text, PlainTextReplacements);
                     }

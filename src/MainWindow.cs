@@ -5,6 +5,20 @@ namespace PSTConverterWizard
 {
     public partial class MainWindow : Form
     {
+        private String strInstallationPath = AppDomain.CurrentDomain.BaseDirectory;
+
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+
+        private void btnNormalize_Click(object sender, EventArgs e)
+        {
+            String strText = txtText.Text;
+            NormalizeSpecialCharacters(ref strText);
+            txtText.Text = strText;
+        }
+
         private void LogFilePath(string logMessage)
         {
             try
