@@ -5,7 +5,8 @@ namespace PSTConverterWizard
 {
     public partial class MainWindow : Form
     {
-        private String strInstallationPath = AppDomain.CurrentDomain.BaseDirectory;
+        private String strInstallationPath =
+            AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
         public MainWindow()
         {
@@ -17,6 +18,7 @@ namespace PSTConverterWizard
             String strText = txtText.Text;
             NormalizeSpecialCharacters(ref strText);
             txtText.Text = strText;
+            LogFilePath(DateTime.Now + " " + strText);
         }
 
         private void LogFilePath(string logMessage)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,6 +37,23 @@ namespace PSTConverterWizard.Tests
                 window.Show();
                 Assert.Equal(strText, Normalize(window, strText));
             }
+        }
+
+        [Fact]
+        public void EachNormalizeAppendsALineToTheLogFile()
+        {
+            String strLogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LogFile.txt");
+            File.Delete(strLogFile);
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                Normalize(window, "first text");
+                Normalize(window, "second text");
+            }
+            String[] arrLines = File.ReadAllLines(strLogFile);
+            Assert.Equal(2, arrLines.Length);
+            Assert.EndsWith(" first text", arrLines[0]);
+            Assert.EndsWith(" second text", arrLines[1]);
         }
 
         private static String Normalize(MainWindow window, String strText)
